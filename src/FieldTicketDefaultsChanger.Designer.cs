@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FieldServiceTool.Code_Files;
 using System.Data.SqlClient;
 using System.Drawing;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using FieldServiceTool.Code_Files;
 using System.Data;
 using System.Data.SqlClient;
 

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace FieldServiceTool
+{
+    // Shell so the build passes; its own issue fills it.
+    public partial class ErrorViewDetail : Form
+    {
+        public String errorFile { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+
+namespace FieldServiceTool
+{
+    // Shell so the build passes; its own issue fills it.
+    public partial class SerialModelSelect : Form
+    {
+        public string mySerialNumber { get; set; }
+
+        public SerialModelSelect(DataTable table)
+        {
+        }
+    }
+}
