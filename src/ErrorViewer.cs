@@ -57,8 +57,8 @@ namespace FieldServiceTool
             {
                 if (File.Exists(errorFile))
                 {
-                    if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog"))
-                        Directory.Delete(UserSettings.AppPath + "\\ErrorLog", true);
+                    if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog")))
+                        Directory.Delete(Path.Combine(UserSettings.AppPath, "ErrorLog"), true);
                     errorFile.Replace("&", "^&");
                     errorFile = "\"" + errorFile + "\"";
                     ProcessStartInfo tarInfo = new ProcessStartInfo("unpackTgz.bat", errorFile);
@@ -70,18 +70,18 @@ namespace FieldServiceTool
                     tarProcess.Close();
 
                     //scan folder for files
-                    if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog")) 
+                    if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog"))) 
                     { 
-                        if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Lockouts"))
+                        if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Lockouts")))
                         {
-                            String[] fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Lockouts", "E_*");
+                            String[] fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Lockouts"), "E_*");
                             foreach (String file in fileEntries)
                             {
                                 addErrorRow(file,lockoutView);
                             }
-                            if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Lockouts\\archive"))
+                            if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Lockouts", "archive")))
                             {
-                                fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Lockouts\\archive", "E_*");
+                                fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Lockouts", "archive"), "E_*");
                                 foreach (String file in fileEntries)
                                 {
                                     addErrorRow(file,lockoutView);
@@ -90,16 +90,16 @@ namespace FieldServiceTool
                             }
                         }
 
-                        if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Holds"))
+                        if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Holds")))
                         {
-                            String[] fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Holds", "E_*");
+                            String[] fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Holds"), "E_*");
                             foreach (String file in fileEntries)
                             {
                                 addErrorRow(file, holdView);
                             }
-                            if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Holds\\archive"))
+                            if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Holds", "archive")))
                             {
-                                fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Holds\\archive", "E_*");
+                                fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Holds", "archive"), "E_*");
                                 foreach (String file in fileEntries)
                                 {
                                     addErrorRow(file, holdView);
@@ -108,16 +108,16 @@ namespace FieldServiceTool
                         }
 
                         
-                        if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Events"))
+                        if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Events")))
                         {
-                            String[] fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Events", "E_*");
+                            String[] fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Events"), "E_*");
                             foreach (String file in fileEntries)
                             {
                                 addErrorRow(file, eventView);
                             }
-                            if (Directory.Exists(UserSettings.AppPath + "\\ErrorLog\\Events\\archive"))
+                            if (Directory.Exists(Path.Combine(UserSettings.AppPath, "ErrorLog", "Events", "archive")))
                             {
-                                fileEntries = Directory.GetFiles(UserSettings.AppPath + "\\ErrorLog\\Events\\archive", "E_*");
+                                fileEntries = Directory.GetFiles(Path.Combine(UserSettings.AppPath, "ErrorLog", "Events", "archive"), "E_*");
                                 foreach (String file in fileEntries)
                                 {
                                     addErrorRow(file, eventView);
