@@ -190,6 +190,8 @@ namespace FieldServiceTool
                         DateTime errorDateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                         errorDateTime = errorDateTime.AddMilliseconds(tsUnsigned).ToLocalTime();
                         currentErrorRow.Cells[2].Value = errorDateTime;
+                        // Mono's grid sorts dates by value only where the cell itself has the DateTime type, else by the shown text.
+                        currentErrorRow.Cells[2].ValueType = typeof(DateTime);
                         #endregion
                         #region loading Error Name
                         errorStream.ReadBytes(23);
@@ -246,6 +248,7 @@ namespace FieldServiceTool
                             DateTime errorDateTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                             errorDateTime = errorDateTime.AddMilliseconds(tsUnsigned).ToLocalTime();
                             currentErrorRow.Cells[2].Value = errorDateTime;
+                            currentErrorRow.Cells[2].ValueType = typeof(DateTime);
                             #endregion
                             #region loading Error Name
                             errorStream.ReadBytes(23);

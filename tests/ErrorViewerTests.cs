@@ -88,7 +88,7 @@ namespace FieldServiceTool.Tests
             {
                 { "Lockouts/E_1", errorBytes(101, d1, "Flame Failure") },
                 { "Lockouts/E_2", errorBytes(102, d1.AddDays(2), "Ignition Failure") },
-                { "Lockouts/archive/E_3", errorBytes(103, d1.AddDays(9), "Low Water") },
+                { "Lockouts/archive/E_3", errorBytes(103, d1.AddMonths(-4), "Low Water") },
                 { "Holds/E_4", errorBytes(201, d1.AddHours(1), "Flue Temperature") },
                 { "Holds/archive/E_5", errorBytes(202, d1.AddHours(5), "Low Gas Pressure") },
                 { "Events/archive/E_6", errorBytes(301, d1, "Power Up") },
@@ -96,7 +96,7 @@ namespace FieldServiceTool.Tests
             Ui.Run(() =>
             {
                 ErrorViewer viewer = showViewer(path);
-                Assert.Equal(new[] { row("Low Water", 103, d1.AddDays(9)), row("Ignition Failure", 102, d1.AddDays(2)), row("Flame Failure", 101, d1) }, rows(viewer, "lockoutView"));
+                Assert.Equal(new[] { row("Ignition Failure", 102, d1.AddDays(2)), row("Flame Failure", 101, d1), row("Low Water", 103, d1.AddMonths(-4)) }, rows(viewer, "lockoutView"));
                 Assert.Equal(new[] { row("Low Gas Pressure", 202, d1.AddHours(5)), row("Flue Temperature", 201, d1.AddHours(1)) }, rows(viewer, "holdView"));
                 Assert.Equal(new[] { row("Power Up", 301, d1) }, rows(viewer, "eventView"));
                 Assert.Empty(Ui.Messages);
