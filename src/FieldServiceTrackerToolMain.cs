@@ -127,6 +127,7 @@ namespace FieldServiceTool
             
             submitNewTicketList = new List<SubmitNewTicket>();
             fieldServiceTrackerToolList = new List<FieldServiceTrackerTool>();
+            if (TicketGridView.ColumnCount > 0)
             TicketGridView.Sort(TicketGridView.Columns[0],ListSortDirection.Descending);
             // Changing the picker runs its ValueChanged handler, which checks checkBox1 and sets a
             // date filter. Unchecking afterwards clears that filter, so the list starts unfiltered
@@ -236,6 +237,9 @@ namespace FieldServiceTool
                                             {
                                                 string activeUser = "Active User: " + ((idxPersonIndex)+1).ToString();
                                                 table.Columns.Add(new DataColumn(activeUser, typeof(String)));
+                                                // Rebound so that the grid gets the new column (Mono's grid ignores a column added to a bound table).
+                                                TicketGridView.DataSource = null;
+                                                TicketGridView.DataSource = table;
                                             }
                                             TicketGridView.Rows[i].Cells[idxstart + idxPersonIndex].Value = sqlReader.GetValue(0).ToString();
                                         }
