@@ -119,6 +119,8 @@ namespace FieldServiceTool
             {
                 newTicketButton.Enabled = false;
                 OpenIncidentButton.Enabled = false;
+                // The filter handlers below still set bs.Filter.
+                bs = new BindingSource();
             }
             else
             {
