@@ -78,7 +78,7 @@ namespace System.Data.SqlClient
             using (Stream stream = typeof(SqlConnection).Assembly.GetManifestResourceStream("stubs." + name))
             {
                 if (stream == null)
-                    throw new InvalidOperationException("Could not find stored procedure or file '" + name + "'.");
+                    throw new InvalidOperationException("Could not find '" + name + "' among the SQL Server stand-in's files.");
                 using (StreamReader reader = new StreamReader(stream))
                     return reader.ReadToEnd();
             }
