@@ -177,7 +177,7 @@ namespace FieldServiceTool
                             }
 
                             //Make Directory for ticket if not in place New Folder
-                            m_TicketFolder = m_BoilerFolder + "\\" + m_ticketID;
+                            m_TicketFolder = Path.Combine(m_BoilerFolder, m_ticketID.ToString());
                             if (!Directory.Exists(m_TicketFolder))
                             {
                                 Directory.CreateDirectory(m_TicketFolder);
@@ -698,7 +698,7 @@ namespace FieldServiceTool
             {
                 // Parameter names are stored relative to the boiler folder. checkForFiles selects
                 // index 0 whenever the list has items.
-                openFileFromPath(m_BoilerFolder + "\\" + ParameterComboBox.SelectedItem.ToString());
+                openFileFromPath(Path.Combine(m_BoilerFolder, ParameterComboBox.SelectedItem.ToString()));
             }
             else
             {
@@ -712,7 +712,7 @@ namespace FieldServiceTool
             {
                 // GetDirectoryName on a path ending in a separator returns that path without it,
                 // which is the ticket folder itself.
-                Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(m_BoilerFolder + "\\" + m_ticketID + "\\"));
+                Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(Path.Combine(m_BoilerFolder, m_ticketID + Path.DirectorySeparatorChar.ToString())));
             }
             catch (Exception)
             {
@@ -749,7 +749,7 @@ namespace FieldServiceTool
                 {
                     // Overwrite is on, so a file with the same name replaces the existing one
                     // without a prompt.
-                    System.IO.File.Copy(fileName, m_BoilerFolder + "\\" + safeFileName, true);
+                    System.IO.File.Copy(fileName, Path.Combine(m_BoilerFolder, safeFileName), true);
                 }
                 else
                 {
@@ -763,7 +763,7 @@ namespace FieldServiceTool
                 // starts at 2, and it yields "12345678".
                 if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - 15, 8)))
                 {
-                    System.IO.File.Copy(fileName, m_TicketFolder + "\\" + safeFileName, true);
+                    System.IO.File.Copy(fileName, Path.Combine(m_TicketFolder, safeFileName), true);
                 }
                 else
                 {
@@ -772,7 +772,7 @@ namespace FieldServiceTool
             }
             else
             {
-                System.IO.File.Copy(fileName, m_TicketFolder + "\\" + safeFileName, true);
+                System.IO.File.Copy(fileName, Path.Combine(m_TicketFolder, safeFileName), true);
             }
         }
 
@@ -800,9 +800,9 @@ namespace FieldServiceTool
             // from the copy.
             foreach (string file in files)
             {
-                // The name is taken after the last backslash, so it matches SafeFileName from the
+                // The name is the file name alone, so it matches SafeFileName from the
                 // file dialog and SaveFile can route on it.
-                string safeFileName = file.Substring(file.LastIndexOf("\\") + 1); 
+                string safeFileName = Path.GetFileName(file); 
                 DialogResult dialogResult = MessageBox.Show("Will you save the file dropped to the ticket?", "Save File", MessageBoxButtons.YesNo,MessageBoxIcon.Question);
                 if ( dialogResult == System.Windows.Forms.DialogResult.Yes)
                 {
@@ -892,7 +892,7 @@ namespace FieldServiceTool
                 if (!string.IsNullOrWhiteSpace(FileComboBox.SelectedItem.ToString()))
                 {
                     // File names are stored relative to the ticket folder, not the boiler folder.
-                    openFileFromPath(m_TicketFolder + "\\" +  FileComboBox.SelectedItem.ToString());
+                    openFileFromPath(Path.Combine(m_TicketFolder, FileComboBox.SelectedItem.ToString()));
                 }
                 else
                 {
@@ -927,7 +927,7 @@ namespace FieldServiceTool
                     // from Length - 17.
                     if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - 17, 8)))
                     {
-                        System.IO.File.Copy(fileName, m_BoilerFolder + "\\" + safeFileName, true);
+                        System.IO.File.Copy(fileName, Path.Combine(m_BoilerFolder, safeFileName), true);
                     }
                     else
                     {
