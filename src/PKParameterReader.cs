@@ -508,7 +508,7 @@ namespace FieldServiceTool
                 // deleteFolders left only folders whose path contains ErrorLog, so a V1.00 or
                 // V2.00 folder found here came out of the outer archive. It is removed before the
                 // inner archive is unpacked.
-                String delete = UserSettings.AppPath + "\\V1.00";
+                String delete = Path.Combine(UserSettings.AppPath, "V1.00");
                 if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
                 {
                     error = "";
@@ -533,7 +533,7 @@ namespace FieldServiceTool
                     process.Close();
                 }
 
-                delete = UserSettings.AppPath + "\\V2.00";
+                delete = Path.Combine(UserSettings.AppPath, "V2.00");
                 if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
                 {
                     error = "";
@@ -559,7 +559,7 @@ namespace FieldServiceTool
                 // Drops the 9 characters of .pkparams: Unit.pkparams gives Unit, the name of the
                 // inner archive extracted next.
                 String trimmed = dialog.SafeFileName.Substring(0, (dialog.SafeFileName.Length - 9));
-                args = "x -y \"" + UserSettings.AppPath + @"\" + trimmed + "\" -o" + directory;
+                args = "x -y \"" + Path.Combine(UserSettings.AppPath, trimmed) + "\" -o" + directory;
                 process.StartInfo.FileName = "7za";
                 process.StartInfo.Arguments = args;
                 process.Start();
@@ -613,9 +613,9 @@ namespace FieldServiceTool
             }
             // About.infolist is removed as well, because its presence later decides whether system
             // information is read.
-            if(File.Exists(UserSettings.AppPath + '\\' + "About.infolist"))
+            if(File.Exists(Path.Combine(UserSettings.AppPath, "About.infolist")))
             {
-                File.Delete(UserSettings.AppPath + '\\' + "About.infolist");
+                File.Delete(Path.Combine(UserSettings.AppPath, "About.infolist"));
             }
         }
 
@@ -685,7 +685,7 @@ namespace FieldServiceTool
 
             object[] rowData = new object[2];
 
-            if (File.Exists(UserSettings.AppPath + '\\' + "About.infolist"))
+            if (File.Exists(Path.Combine(UserSettings.AppPath, "About.infolist")))
             {
                 // Any exception while reading ends the read with no message, and the info viewer
                 // is not shown. Examples are a line without '=' or a line too short for the
@@ -693,7 +693,7 @@ namespace FieldServiceTool
                 try
                 {
                     String line = "";
-                    using (StreamReader sr = new StreamReader(UserSettings.AppPath + '\\' + "About.infolist"))
+                    using (StreamReader sr = new StreamReader(Path.Combine(UserSettings.AppPath, "About.infolist")))
                     {
                         while (!sr.EndOfStream)  
                         {
@@ -1418,7 +1418,7 @@ namespace FieldServiceTool
                 process.WaitForExit(6000);
                 process.Close();
 
-                String delete = UserSettings.AppPath + "\\V1.00";
+                String delete = Path.Combine(UserSettings.AppPath, "V1.00");
                 if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
                 {
                     error = "";
@@ -1441,7 +1441,7 @@ namespace FieldServiceTool
                     process.Close();
                 }
 
-                delete = UserSettings.AppPath + "\\V2.00";
+                delete = Path.Combine(UserSettings.AppPath, "V2.00");
                 if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
                 {
                     error = "";
@@ -1465,7 +1465,7 @@ namespace FieldServiceTool
                 }
 
                 String folderName = (dialog.SafeFileName.Substring(0, (dialog.SafeFileName.Length - 9)));
-                args = "x -y \"" + UserSettings.AppPath + @"\" + folderName + "\" -o" + directory;
+                args = "x -y \"" + Path.Combine(UserSettings.AppPath, folderName) + "\" -o" + directory;
 
                 process.StartInfo.FileName = "7za";
                 process.StartInfo.Arguments = args;
@@ -1577,7 +1577,7 @@ namespace FieldServiceTool
             process.Close();
 
             //try to remove a V1.00 if an older version b no longer needed so as not to clutter folder
-            String delete = UserSettings.AppPath + "\\V1.00";
+            String delete = Path.Combine(UserSettings.AppPath, "V1.00");
             if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
             {
                 error = "";
@@ -1601,7 +1601,7 @@ namespace FieldServiceTool
             }
 
             //try to remove a V2.00 if an older version b no longer needed so as not to clutter folder
-            delete = UserSettings.AppPath + "\\V2.00";
+            delete = Path.Combine(UserSettings.AppPath, "V2.00");
             if (Directory.Exists(delete)) //See if the file already exists (and so can be deleted)
             {
                 error = "";
@@ -1626,7 +1626,7 @@ namespace FieldServiceTool
 
             //create and define the file name and save it to the default directory based off of the selected file from the combobox
             String folderName = Path.GetFileName(path).Substring(0, (Path.GetFileName(path).Length - 9));
-            args = "x -y \"" + UserSettings.AppPath + @"\" + folderName + "\" -o" + directory;
+            args = "x -y \"" + Path.Combine(UserSettings.AppPath, folderName) + "\" -o" + directory;
 
             process.StartInfo.FileName = "7za";
             process.StartInfo.Arguments = args;
