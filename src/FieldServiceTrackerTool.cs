@@ -436,11 +436,8 @@ namespace FieldServiceTool
         /// </summary>
         public bool parseSolaInfo(string solaSerial)
         {
-            //resets and adds the default item to common items combo box
             if (m_sqlConnectionConstants.isSqlAccessAllowed())
             {
-                CommonIssuesBox.Items.Clear();
-                CommonIssuesBox.Items.Add("- Select An Issue -");
 
                 //query for the newest boiler that carries this SOLA serial
                 string sql_string = "SELECT Top 1 Data_Unit_Info.BoilerSerialNumber ";
@@ -712,7 +709,8 @@ namespace FieldServiceTool
             {
                 // GetDirectoryName on a path ending in a separator returns that path without it,
                 // which is the ticket folder itself.
-                Process.Start("explorer.exe", System.IO.Path.GetDirectoryName(Path.Combine(m_BoilerFolder, m_ticketID + Path.DirectorySeparatorChar.ToString())));
+                // Quoted, so that Mono's argument parsing keeps the backslashes of the T: folder.
+                Process.Start("explorer.exe", "\"" + System.IO.Path.GetDirectoryName(Path.Combine(m_BoilerFolder, m_ticketID + Path.DirectorySeparatorChar.ToString())) + "\"");
             }
             catch (Exception)
             {

@@ -49,7 +49,7 @@ CREATE TABLE PersonLookup (
 
 CREATE TABLE Field_Service_Tickets (
     TicketID INT PRIMARY KEY,                       -- IDENTITY
-    BoilerSerialIndex INT REFERENCES Data_Unit_Info (BoilerSerialIndex),
+    BoilerSerialIndex INT NOT NULL REFERENCES Data_Unit_Info (BoilerSerialIndex),
     Site VARCHAR(500),
     PrimaryIssue VARCHAR(500),
     IssueUploader VARCHAR(20),

@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
+using static FieldServiceTool.Tests.TestDatabase;
 
 namespace FieldServiceTool.Tests
 {
@@ -13,35 +13,6 @@ namespace FieldServiceTool.Tests
     /// </summary>
     public class DatabaseJobsTests
     {
-        static string m_database;
-
-        /// <summary>
-        /// Makes a database from the stand-in's schema and the given rows in a new temporary folder
-        /// and points the stand-in at that folder.
-        /// </summary>
-        static void newDatabase(string rows)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "fst-db-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("FST_DATABASE_DIR", folder);
-            m_database = Path.Combine(folder, "Runout_DB.db");
-            using (StreamReader schema = new StreamReader(typeof(MainMenu).Assembly.GetManifestResourceStream("stubs.schema.sql")))
-                query(schema.ReadToEnd() + rows);
-        }
-
-        static string query(string sql)
-        {
-            using (SqliteConnection connection = new SqliteConnection("Data Source=" + m_database))
-            {
-                connection.Open();
-                using (SqliteCommand command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    return Convert.ToString(command.ExecuteScalar());
-                }
-            }
-        }
-
         static readonly string people =
             "INSERT INTO PersonLookup (PersonelleID, UserName, RealName, Password, UserType, EnableEmail) VALUES " +
             "(1, '" + Environment.UserName + "', 'Ann', 'pw1', 'admin', 1), (2, 'bob', 'Bob', 'pw2', 'poweruser', 0), (3, 'cy', 'Cy', 'pw3', 'user', 0);";
