@@ -210,9 +210,10 @@ namespace FieldServiceTool
                 m_sqlConnectionString = m_sqlConnectionConstants.GetSQLServerConnectionString();
                 populateBoilerModels();
 
-                // 622 keeps compareGroup, which spans x 361 to 613, on the form. 377 trims the
-                // form to the two left group boxes.
-                Width = 622;
+                // Keeps compareGroup, which spans x 361 to 613, on the form: 622 as designed, more
+                // once the controls are scaled for the font. 377 trims the form to the two left
+                // group boxes.
+                Width = compareGroup.Right + 9;
             }
             else
             {
@@ -1654,7 +1655,9 @@ namespace FieldServiceTool
             // canDoCompareCheck is not reset here because selectDefaults has just set it to false.
             dt.Clear();
             //make sure the user has selected a version to extract from the drop down box provided
-            if ((versionComboBox.SelectedIndex >= 0) && (versionComboBox.SelectedIndex <= versionComboBox.Items.Count - 1))
+            // populateFolderVersion disables ExtractButton when no version folder was found, and
+            // that blocks this extraction as it blocks the button.
+            if (ExtractButton.Enabled && (versionComboBox.SelectedIndex >= 0) && (versionComboBox.SelectedIndex <= versionComboBox.Items.Count - 1))
             {
                 versionToExtract = versionDirectories[versionComboBox.SelectedIndex];                                         //set the version to extract based on the index number selected in the box
 

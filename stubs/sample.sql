@@ -16,11 +16,16 @@ INSERT INTO Data_Unit_Info (BoilerSerialIndex, BoilerSerialNumber, BoilerModelIn
     (3, 'FT39-0001', 2, 2);
 
 INSERT INTO Data_Unit_Nuro_Serials (BoilerSerialIndex, NuroSerial, SOLASerial) VALUES
-    (1, 'N0000101', '10000001'),
-    (2, 'N0000102', '10000002'),
+    (1, 'NURO0000000000101', '10000001'),
+    (2, 'NURO0000000000102', '10000002'),
     (3, NULL, '10000003');
 
--- Nuro_Parameters default rows: added here by the parameter reader's issue.
+-- Default parameters: FT-150 has two revisions (the newer one raises CH_Hysteresis to 5.5), FT-399
+-- one. The serial pattern FT* matches boilers of both models.
+INSERT INTO Nuro_Parameters (NuroParametersIndex, BoilerModelIndex, RevisionDate, CH_Setpoint, CH_Sensor_Type, CH_Enable, CH_Hysteresis, CH_Pump_Overrun, Ignition_Source, Prepurge_Time, Flame_Detector, Min_Modulation, Max_Modulation) VALUES
+    (1, 1, '2023-01-10 00:00:00', 180, 0, 1, 50, 300, 2, 30, 0, 200, 1000),
+    (2, 1, '2024-02-01 00:00:00', 180, 0, 1, 55, 300, 2, 30, 0, 200, 1000),
+    (3, 2, '2024-01-15 00:00:00', 160, 1, 1, 100, 600, 1, 45, 1, 150, 950);
 
 INSERT INTO PersonLookup (PersonelleID, UserName, RealName, Password, UserType, QualifiedRunoutOperator, QualifiedToRun480V, EnableEmail) VALUES
     (1, 'root', 'Field Tech (root)', 'rootpass', 'admin', 1, 1, 1),

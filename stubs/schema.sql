@@ -32,8 +32,20 @@ CREATE TABLE Data_Unit_Nuro_Serials (
 CREATE TABLE Nuro_Parameters (
     NuroParametersIndex INT PRIMARY KEY,
     BoilerModelIndex INT REFERENCES Boiler_Models (BoilerModelIndex),
-    RevisionDate DATETIME
-    -- parameter columns: added here by the parameter reader's issue
+    RevisionDate DATETIME,
+    -- One column per PKParams.ini key, holding the raw controller number: tenths for the keys
+    -- with multiplier 10, the list number for list keys. System_Pump_Overrun has none: it mimics
+    -- CH_Pump_Overrun.
+    CH_Setpoint INT,
+    CH_Sensor_Type INT,
+    CH_Enable INT,
+    CH_Hysteresis INT,
+    CH_Pump_Overrun INT,
+    Ignition_Source INT,
+    Prepurge_Time INT,
+    Flame_Detector INT,
+    Min_Modulation INT,
+    Max_Modulation INT
 );
 
 CREATE TABLE PersonLookup (

@@ -19,7 +19,7 @@ namespace FieldServiceTool.Tests
         /// Makes a database from the stand-in's schema and the given rows in a new temporary folder
         /// and points the stand-in at that folder.
         /// </summary>
-        static void newDatabase(string rows)
+        internal static void newDatabase(string rows)
         {
             string folder = Path.Combine(Path.GetTempPath(), "fst-db-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);

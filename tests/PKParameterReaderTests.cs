@@ -105,12 +105,35 @@ namespace FieldServiceTool.Tests
             });
         }
 
+        [Fact]
+        public void AFileWithNoVersionFolderBlocksExtractionInsteadOfFailing()
+        {
+            string work = Path.Combine(Path.GetTempPath(), "PKParameterReaderEmptyTest");
+            if (Directory.Exists(work))
+                Directory.Delete(work, true);
+            Directory.CreateDirectory(work);
+            File.WriteAllText(Path.Combine(work, "notes.txt"), "");
+            sevenZip(work, "a -t7z inner.7z notes.txt");
+            File.Move(Path.Combine(work, "inner.7z"), Path.Combine(work, "Empty"));
+            sevenZip(work, "a -t7z Empty.pkparams Empty");
+            Ui.Run(() =>
+            {
+                // As a ticket's View Parameter Set opens it.
+                PKParameterReader reader = new PKParameterReader();
+                reader.openParameterFile(Path.Combine(work, "Empty.pkparams"));
+                Assert.Equal(new object[] { "File Corrupted" }, Ui.Get<ComboBox>(reader, "versionComboBox").Items.Cast<object>());
+                Assert.False(Ui.Get<Button>(reader, "ExtractButton").Enabled);
+                Assert.StartsWith("No Viable Files", Ui.Messages[0]);
+                Assert.Null(Ui.OpenForm<PKParameterReaderDetailedViewer>());
+            });
+        }
+
         /// <summary>
         /// A .param file as parseParameterFiles walks it: four header bytes, then per record a type
         /// in three bytes, the name's length in bytes in four, the name in UTF-16 big-endian and, for
         /// types 3 and 4, the value in four big-endian bytes. Takes name, type, value triples.
         /// </summary>
-        static byte[] paramFile(params object[] records)
+        internal static byte[] paramFile(params object[] records)
         {
             List<byte> bytes = new List<byte> { 0, 0, 0, (byte)(records.Length / 3) };
             for (int i = 0; i < records.Length; i += 3)
