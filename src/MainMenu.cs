@@ -52,6 +52,27 @@ namespace FieldServiceTool
             }
         }
 
+        /// <summary>
+        /// A later launch puts its file path (or "None") on the clipboard and broadcasts
+        /// WM_SERVICETOOLOPEN: opens the file, comes to the front and tells the launch's
+        /// ClipboardBackup to put the clipboard back.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == NativeMethods.WM_SERVICETOOLOPEN)
+            {
+                string path = Clipboard.GetText();
+                if (path != "None")
+                    openFileFromPath(path);
+                if (WindowState == FormWindowState.Minimized)
+                    WindowState = FormWindowState.Normal;
+                Activate();
+                BringToFront();
+                NativeMethods.PostMessage((IntPtr)NativeMethods.HWND_BROADCAST, NativeMethods.WM_SERVICETOOLCLOSE, IntPtr.Zero, IntPtr.Zero);
+            }
+            base.WndProc(ref m);
+        }
+
         private void ticketTrackerButton_Click(object sender, EventArgs e)
         {
             new FieldServiceTrackerToolMain().Show();
