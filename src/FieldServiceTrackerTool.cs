@@ -843,6 +843,12 @@ namespace FieldServiceTool
                 ProcessStartInfo procStartInfo = new ProcessStartInfo(filePath);
                 // With shell execute on, Windows opens the file in its associated program.
                 procStartInfo.UseShellExecute = true;
+                // Elsewhere (Mono) the shell opens no document, so xdg-open is given its full path.
+                if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+                {
+                    procStartInfo = new ProcessStartInfo("xdg-open", "\"" + Path.GetFullPath(filePath) + "\"");
+                    procStartInfo.UseShellExecute = false;
+                }
                 Process.Start(procStartInfo);
             }
            

@@ -51,9 +51,13 @@ namespace FieldServiceTool
             //save index of column and row that was selected
             //and save the index of the first displayed row.
             currentVal = TicketGridView.FirstDisplayedScrollingRowIndex;
-            SelectedCell = TicketGridView.SelectedCells[0];
-            indexSelectedRow = SelectedCell.RowIndex;
-            indexSelectedColumn = SelectedCell.ColumnIndex;
+            // A list that shows no row has no selected cell; the cell saved last is kept.
+            if (TicketGridView.SelectedCells.Count > 0)
+            {
+                SelectedCell = TicketGridView.SelectedCells[0];
+                indexSelectedRow = SelectedCell.RowIndex;
+                indexSelectedColumn = SelectedCell.ColumnIndex;
+            }
 
             //Get the column information about the sorted column.
             mycol = TicketGridView.SortedColumn;
@@ -259,6 +263,8 @@ namespace FieldServiceTool
                             }
                         }
                     }
+                    // The new BindingSource starts unfiltered, so the saved filter parts are applied again.
+                    setFilters();
                 }
                 catch (Exception E1)
                 {

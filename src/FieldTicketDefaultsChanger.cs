@@ -63,6 +63,8 @@ namespace FieldServiceTool
                 dt.Clear();
                 // The BindingSource is replaced on every lookup, and the radio button handlers
                 // filter it. It must exist before any of them fire, or they throw on a null bs.
+                // Its filter is carried to the new one once the table has its columns.
+                string filter = (bs != null) ? bs.Filter : "";
                 bs = new BindingSource();
                 bs.DataSource = dt;
                 // The column order of this SELECT fixes the cell indexes used throughout the form:
@@ -107,6 +109,7 @@ namespace FieldServiceTool
                     commentsDefaultGrid.Columns[0].Visible = false;
                     commentsDefaultGrid.Columns[1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     commentsDefaultGrid.Columns[2].SortMode = DataGridViewColumnSortMode.Automatic;
+                    bs.Filter = filter;
 
 
                 }
@@ -247,8 +250,9 @@ namespace FieldServiceTool
 
                     }
 
-                    // Guards the reselect against an empty result after the reload.
-                    if (commentsDefaultGrid.RowCount > 0)
+                    // Guards the reselect against a result after the reload, filtered again,
+                    // that no longer reaches the previous position.
+                    if (commentsDefaultGrid.RowCount > previousSelectedIndex)
                     {
 
                         // Reselects by position, not by ID. After a re-sort or filter change, this
@@ -348,7 +352,7 @@ namespace FieldServiceTool
 
                     }
 
-                    if (commentsDefaultGrid.RowCount > 0)
+                    if (commentsDefaultGrid.RowCount > previousSelectedIndex)
                     {
 
                         commentsDefaultGrid.Rows[(previousSelectedIndex)].Selected = true;

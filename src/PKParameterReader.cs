@@ -1136,7 +1136,9 @@ namespace FieldServiceTool
                         {
                             discardedSubGroups.Add(eg2);
                             // subGroupIndex grows together with discardedSubGroups, so entry aa
-                            // holds the group position for discardedSubGroups[aa].
+                            // holds the group position for discardedSubGroups[aa]. The entries are
+                            // walked from the last, so a group list removed below leaves the
+                            // positions of the earlier entries as they were.
                             subGroupIndex.Add(groupIndexDictionaryFromExcel[eg]);
                         }
                     }
@@ -1152,7 +1154,7 @@ namespace FieldServiceTool
                     this.dt.Rows.Add(o);                //pass them into the data grid on the form
                 }
 
-                for (int aa = 0; aa < discardedSubGroups.Count; aa++)
+                for (int aa = discardedSubGroups.Count - 1; aa >= 0; aa--)
                 {
                     int aa2 = subGroupButtons[subGroupIndex[aa]].IndexOf(discardedSubGroups[aa]);
                     if(aa2 >=0)
@@ -1545,6 +1547,7 @@ namespace FieldServiceTool
         {
             // Extracts as UnZipOpenParamBtn_Click does, then runs the same steps as
             // ExtractButton_Click for the version that selectDefaults picked.
+            fileOpened = Path.GetFileName(path);
             Process process = new Process();
             string directory = "\"" + UserSettings.AppPath + "\"";
             string args = "x -y \"" + path + "\" -o" + directory;
@@ -1744,7 +1747,7 @@ namespace FieldServiceTool
                     this.dt.Rows.Add(o);                //pass them into the data grid on the form
                 }
 
-                for (int aa = 0; aa < discardedSubGroups.Count; aa++)
+                for (int aa = discardedSubGroups.Count - 1; aa >= 0; aa--)
                 {
                     int aa2 = subGroupButtons[subGroupIndex[aa]].IndexOf(discardedSubGroups[aa]);
                     if (aa2 >= 0)
@@ -2698,7 +2701,7 @@ namespace FieldServiceTool
                 this.dt.Rows.Add(o);                //pass them into the data grid on the form
             }
 
-            for (int aa = 0; aa < discardedSubGroups.Count; aa++)
+            for (int aa = discardedSubGroups.Count - 1; aa >= 0; aa--)
             {
                 int aa2 = subGroupButtons[subGroupIndex[aa]].IndexOf(discardedSubGroups[aa]);
                 if (aa2 >= 0)

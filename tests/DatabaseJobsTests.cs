@@ -54,7 +54,7 @@ namespace FieldServiceTool.Tests
         }
 
         [Fact]
-        public void SerialDateAndResolvedFiltersCombine()
+        public void SerialDateAndResolvedFiltersCombineAndOutlastARefresh()
         {
             newDatabase(people + tickets);
             Ui.Run(() =>
@@ -67,6 +67,8 @@ namespace FieldServiceTool.Tests
 
                 Ui.Get<TextBox>(main, "textBox1").Text = "SN-1%";
                 Assert.Equal("2,1", shown());
+                Ui.Call(main, "RefreshTickets_Click", main, EventArgs.Empty);
+                Assert.Equal("2,1", shown());
                 Ui.Get<RadioButton>(main, "UnResolveRadioBtn").Checked = true;
                 Assert.Equal("1", shown());
                 Ui.Get<RadioButton>(main, "resolveRadioBtn").Checked = true;
@@ -78,6 +80,12 @@ namespace FieldServiceTool.Tests
                 Assert.Equal("3,2", shown());
                 Ui.Get<CheckBox>(main, "checkBox1").Checked = false;
                 Assert.Equal("3,2,1", shown());
+
+                // Refreshing a list that shows no row keeps the program running.
+                Ui.Get<TextBox>(main, "textBox1").Text = "FT99-9999";
+                Ui.Call(main, "RefreshTickets_Click", main, EventArgs.Empty);
+                Assert.Equal("", shown());
+                Assert.Empty(Ui.Messages);
             });
         }
 
@@ -127,6 +135,9 @@ namespace FieldServiceTool.Tests
 
                 Ui.Call(editor, "ConfirmCommentButton_Click", confirm, EventArgs.Empty);
                 Assert.Equal("1", query("SELECT count(*) FROM Field_Service_Ticket_Common_Secondary_Issues WHERE SecondaryIssueText = 'Fuse blown'"));
+                // The reload keeps the New filter, so the approved suggestion is no longer listed.
+                Assert.Equal(0, grid.RowCount);
+                Ui.Get<RadioButton>(editor, "AllComments").Checked = true;
                 select("Fuse blown");
                 Assert.Equal("Reject Comment", confirm.Text);
 

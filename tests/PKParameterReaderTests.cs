@@ -97,11 +97,35 @@ namespace FieldServiceTool.Tests
                 Assert.Equal(new object[] { "V2.28" }, versions.Items.Cast<object>());
 
                 PKParameterReaderDetailedViewer viewer = Ui.OpenForm<PKParameterReaderDetailedViewer>();
+                Assert.StartsWith("File: Unit.pkparams ", Ui.Get<Label>(viewer, "infoLabel").Text);
                 Assert.Equal(new[] { "Central Heat", "Burner" }, Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls.Cast<Control>().Select(c => c.Text));
                 ((Button)Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls[1]).PerformClick();
                 Assert.Equal(new[] { "Ignition", "Modulation" }, Ui.Get<FlowLayoutPanel>(viewer, "subGroupPanel").Controls.Cast<Control>().Select(c => c.Text));
                 DataView shown = (DataView)Ui.Get<DataGridView>(viewer, "parameterGridView").DataSource;
                 Assert.Equal("Hot Surface", shown.Cast<DataRowView>().Single()["Param Value"]);
+            });
+        }
+
+        [Fact]
+        public void AWhollyEmptyGroupBeforeAnEmptySubgroupLeavesEachGroupItsOwnSubgroups()
+        {
+            Ui.Run(() =>
+            {
+                PKParameterReader reader = new PKParameterReader();
+                Ui.Call(reader, "deleteFolders");
+                // Central Heat has no value at all, and Burner none in Modulation.
+                string folder = Path.Combine(UserSettings.AppPath, "V2.28");
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(Path.Combine(folder, "ParameterCopyGroupBurner.param"), paramFile("Ignition_Source", 4, 2));
+                Ui.Call(reader, "populateFolderVersion");
+                Ui.Get<ComboBox>(reader, "versionComboBox").SelectedIndex = 0;
+                Ui.Call(reader, "ExtractButton_Click", null, EventArgs.Empty);
+
+                PKParameterReaderDetailedViewer viewer = Ui.OpenForm<PKParameterReaderDetailedViewer>();
+                FlowLayoutPanel groups = Ui.Get<FlowLayoutPanel>(viewer, "groupPanel");
+                Assert.Equal(new[] { "Burner" }, groups.Controls.Cast<Control>().Select(c => c.Text));
+                ((Button)groups.Controls[0]).PerformClick();
+                Assert.Equal(new[] { "Ignition" }, Ui.Get<FlowLayoutPanel>(viewer, "subGroupPanel").Controls.Cast<Control>().Select(c => c.Text));
             });
         }
 
