@@ -136,7 +136,9 @@ namespace FieldServiceTool
                 }
             }
             catch (Exception)
-            {}
+            {
+                System.Windows.Forms.MessageBox.Show("Error Opening Error File. Please check the file and try again.");
+            }
         }
 
         /// <summary>

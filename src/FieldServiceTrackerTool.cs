@@ -740,10 +740,10 @@ namespace FieldServiceTool
             if (safeFileName.Contains(".pkparams"))
             {
                 // The serial is read as the eight characters just before a trailing ".pkparams" (9
-                // characters), so the name must be at least 17 characters long. For example,
-                // "AB12345678.pkparams" has length 19, the substring starts at 19 - 17 = 2, and it
-                // yields "12345678".
-                if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - 17, 8)))
+                // characters), so the name must be at least 17 characters long; a shorter one is
+                // refused. For example, "AB12345678.pkparams" has length 19, the substring starts
+                // at 19 - 17 = 2, and it yields "12345678".
+                if (safeFileName.Length >= 17 && parseSolaInfo(safeFileName.Substring(safeFileName.Length - 17, 8)))
                 {
                     // Overwrite is on, so a file with the same name replaces the existing one
                     // without a prompt.
@@ -758,8 +758,8 @@ namespace FieldServiceTool
             {
                 // Same rule as for parameter files, but ".errors" is 7 characters, so the start is
                 // Length - 15. For example, "AB12345678.errors" has length 17, the substring
-                // starts at 2, and it yields "12345678".
-                if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - 15, 8)))
+                // starts at 2, and it yields "12345678". A name shorter than 15 is refused.
+                if (safeFileName.Length >= 15 && parseSolaInfo(safeFileName.Substring(safeFileName.Length - 15, 8)))
                 {
                     System.IO.File.Copy(fileName, Path.Combine(m_TicketFolder, safeFileName), true);
                 }
@@ -928,8 +928,8 @@ namespace FieldServiceTool
                     string safeFileName = openFileDialog1.SafeFileName;
 
                     // Same serial rule as SaveFile: eight characters before ".pkparams", taken
-                    // from Length - 17.
-                    if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - 17, 8)))
+                    // from Length - 17, or before ".tar.gz" (7 characters), from Length - 15.
+                    if (parseSolaInfo(safeFileName.Substring(safeFileName.Length - (safeFileName.EndsWith(".tar.gz") ? 15 : 17), 8)))
                     {
                         System.IO.File.Copy(fileName, Path.Combine(m_BoilerFolder, safeFileName), true);
                     }

@@ -107,6 +107,8 @@ namespace FieldServiceTool
             catch(Exception E1)
             {
             }
+            // Ends the layout suspension that saveSortData began.
+            TicketGridView.ResumeLayout();
         }
 
 
@@ -181,7 +183,6 @@ namespace FieldServiceTool
                             {
                                 // The grid is bound to the table itself. A filter set through bs
                                 // acts on the table's default view, which the grid also shows.
-                                // With no rows, the grid keeps whatever source it had before.
                                 TicketGridView.DataSource = table;
                                 TicketGridView.Columns[0].AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
                                 TicketGridView.Columns[1].SortMode = DataGridViewColumnSortMode.Automatic;
@@ -189,6 +190,8 @@ namespace FieldServiceTool
                             }
                             else
                             {
+                                // The empty table is shown too, so the list and its filters do not keep the old rows.
+                                TicketGridView.DataSource = table;
                                 MessageBox.Show("No Active Tickets Were Found. Please Inform Engineering");
                             }
                             LookupUserSQLAccess();                            

@@ -168,6 +168,7 @@ namespace FieldServiceTool
 
             DataGridViewRow prevSelectedRow = secondaryIssuesGrid.SelectedRows[0];
             int prevSelectedIndex = secondaryIssuesGrid.SelectedRows[0].Index;
+            string prevIssueID = prevSelectedRow.Cells[0].Value.ToString();
 
             // Sort column, direction and scroll offset are captured here because the reload below
             // resets all three.
@@ -267,10 +268,16 @@ namespace FieldServiceTool
                 secondaryIssuesGrid.Sort(columnSorted, direction);
             }
 
-            // The selection comes back by row position, not by issue ID. After the reload and
-            // re-sort, that position may hold a different comment.
+            // The selection comes back by issue ID, since the reload and re-sort can move the
+            // comment to another position.
+            foreach (DataGridViewRow row in secondaryIssuesGrid.Rows)
+            {
+                if (row.Cells[0].Value.ToString() == prevIssueID)
+                    prevSelectedIndex = row.Index;
+            }
             secondaryIssuesGrid.Rows[prevSelectedIndex].Selected = true;
             secondaryIssuesGrid.FirstDisplayedScrollingRowIndex = scrollIndex;
+            secondaryIssuesGrid.ResumeLayout();
 
             updateParentTicket();
 

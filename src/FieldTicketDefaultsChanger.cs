@@ -261,6 +261,7 @@ namespace FieldServiceTool
                         commentsDefaultGrid.FirstDisplayedScrollingRowIndex = firstRow;
 
                     }
+                    commentsDefaultGrid.ResumeLayout();
                 }
             }
         }
@@ -359,6 +360,7 @@ namespace FieldServiceTool
                         commentsDefaultGrid.FirstDisplayedScrollingRowIndex = firstRow;
 
                     }
+                    commentsDefaultGrid.ResumeLayout();
                 }
             }
         }
@@ -439,6 +441,10 @@ namespace FieldServiceTool
                                 MessageBox.Show(ex.ToString());
 
                             }
+                            else
+                            {
+                                MessageBox.Show("Comment Text Already Exists. Edit Not Saved.");
+                            }
 
                         }
                     }
@@ -459,6 +465,7 @@ namespace FieldServiceTool
 
                 commentsDefaultGrid.Rows[(previousSelectedIndex)].Selected = true;
                 commentsDefaultGrid.FirstDisplayedScrollingRowIndex = firstRow;
+                commentsDefaultGrid.ResumeLayout();
             }
 
         private void NewCommentsOnlyRadioBtn_CheckedChanged(object sender, EventArgs e)
@@ -671,6 +678,7 @@ namespace FieldServiceTool
 
             commentsDefaultGrid.Rows[(previousSelectedIndex)].Selected = true;
             commentsDefaultGrid.FirstDisplayedScrollingRowIndex = firstRow;
+            commentsDefaultGrid.ResumeLayout();
         }
     }
 }

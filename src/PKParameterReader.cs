@@ -1922,6 +1922,8 @@ namespace FieldServiceTool
                     else
                     {
                         ModelBox.Items.Clear();
+                        // The box keeps an entry, so that selecting index 0 below still works.
+                        ModelBox.Items.Add("Boiller Models Error: 1E");
                         MessageBox.Show("Boiller Models Error: 1E");
                     }
 
@@ -2751,6 +2753,11 @@ namespace FieldServiceTool
             else
             {
                 viewParametersButton.Enabled = false;
+
+                // With no model selected (a looked-up model that is not in the list), the button
+                // stays disabled and boilerModelText keeps its value.
+                if (ModelBox.SelectedItem == null)
+                    return;
 
                 boilerModelText = ModelBox.SelectedItem.ToString();
                 //populate the string to use to search if the boiller model values

@@ -384,6 +384,10 @@ class SQLConnectionConstants
 			{
 				MessageBox.Show("SQL Exception Caught","Error");
 			}//END catch
+			finally
+			{
+				connection.Close();
+			}
 			
 			if(passwordmatch)
 			{
@@ -436,12 +440,19 @@ class SQLConnectionConstants
 				MessageBox.Show("Exception Caught","Error"); 
 				Console.WriteLine("Error Sql Connection Get Login(): "+e.ToString());
 			}//END catch
+			finally
+			{
+				connection.Close();
+			}
 			if(passwordmatch )
 			{
-				SetUserType(UserTyp);
-				SetUserName(userName);
-				if(UserTypeLevel >= requiredAuthLevel)
+				// The session takes the other user only when the override is granted.
+				if(DetermineUserTypeLevel(UserTyp) >= requiredAuthLevel)
+				{
+					SetUserType(UserTyp);
+					SetUserName(userName);
 					return true ;
+				}
 				else
 				{
 					passwordmatch=false;

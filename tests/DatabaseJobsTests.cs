@@ -148,7 +148,7 @@ namespace FieldServiceTool.Tests
                 Ui.Call(editor, "EditCommentButton_Click", confirm, EventArgs.Empty);
                 Assert.Equal("Fuse replaced", query("SELECT group_concat(SecondaryIssueText) FROM Field_Service_Ticket_Common_Secondary_Issues WHERE IsASolution = 1"));
 
-                // Renaming to a text that exists is refused on the unique key, without a message.
+                // Renaming to a text that exists is refused on the unique key, with a message.
                 select("Fuse replaced");
                 Ui.Get<TextBox>(editor, "ItemTextEdited").Text = "Old";
                 Ui.Call(editor, "EditCommentButton_Click", confirm, EventArgs.Empty);
@@ -159,7 +159,7 @@ namespace FieldServiceTool.Tests
                 Assert.Equal("Old", query("SELECT group_concat(SecondaryIssueText) FROM Field_Service_Ticket_Common_Secondary_Issues"));
                 select("Fuse replaced");
                 Assert.Equal("Approve Comment", confirm.Text);
-                Assert.Empty(Ui.Messages);
+                Assert.Equal(new[] { "Comment Text Already Exists. Edit Not Saved." }, Ui.Messages);
             });
         }
 
@@ -180,8 +180,11 @@ namespace FieldServiceTool.Tests
                 Assert.Equal(" Logged In", Ui.Messages.Last());
                 Assert.Equal(10, constants.GetUserTypeLevel());
 
-                Assert.False(constants.attemptOverride("bob", "pw2", 100));
+                // A refused override leaves the session's user as it was.
+                Assert.False(constants.attemptOverride("cy", "pw3", 100));
                 Assert.StartsWith("Error Overriding User", Ui.Messages.Last());
+                Assert.Equal("bob", constants.GetUserName());
+                Assert.Equal(10, constants.GetUserTypeLevel());
                 Assert.True(constants.attemptOverride(Environment.UserName, "pw1", 100));
             });
         }

@@ -75,8 +75,8 @@ namespace FieldServiceTool.Tests
             string inner = Path.Combine(work, "inner");
             Directory.CreateDirectory(Path.Combine(inner, "V2.28"));
             File.WriteAllText(Path.Combine(inner, "About.infolist"), "NUROSerial=12345678901234567\nNUROSoftwareVersion=V02.60.05\n");
-            File.WriteAllBytes(Path.Combine(inner, "V2.28", "ParameterCopyGroupCentralHeat.param"), paramFile("CH_Setpoint", 3, 180));
-            File.WriteAllBytes(Path.Combine(inner, "V2.28", "ParameterCopyGroupBurner.param"), paramFile("Ignition_Source", 4, 2, "Max_Modulation", 3, 995));
+            // Central Heat has no value at all, and Burner none in Modulation.
+            File.WriteAllBytes(Path.Combine(inner, "V2.28", "ParameterCopyGroupBurner.param"), paramFile("Ignition_Source", 4, 2));
             sevenZip(inner, "a -t7z ../Unit.7z About.infolist V2.28");
             // An old V1.00 folder in the outer archive is removed through cmd.exe.
             Directory.CreateDirectory(Path.Combine(work, "V1.00"));
@@ -98,9 +98,9 @@ namespace FieldServiceTool.Tests
 
                 PKParameterReaderDetailedViewer viewer = Ui.OpenForm<PKParameterReaderDetailedViewer>();
                 Assert.StartsWith("File: Unit.pkparams ", Ui.Get<Label>(viewer, "infoLabel").Text);
-                Assert.Equal(new[] { "Central Heat", "Burner" }, Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls.Cast<Control>().Select(c => c.Text));
-                ((Button)Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls[1]).PerformClick();
-                Assert.Equal(new[] { "Ignition", "Modulation" }, Ui.Get<FlowLayoutPanel>(viewer, "subGroupPanel").Controls.Cast<Control>().Select(c => c.Text));
+                Assert.Equal(new[] { "Burner" }, Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls.Cast<Control>().Select(c => c.Text));
+                ((Button)Ui.Get<FlowLayoutPanel>(viewer, "groupPanel").Controls[0]).PerformClick();
+                Assert.Equal(new[] { "Ignition" }, Ui.Get<FlowLayoutPanel>(viewer, "subGroupPanel").Controls.Cast<Control>().Select(c => c.Text));
                 DataView shown = (DataView)Ui.Get<DataGridView>(viewer, "parameterGridView").DataSource;
                 Assert.Equal("Hot Surface", shown.Cast<DataRowView>().Single()["Param Value"]);
             });

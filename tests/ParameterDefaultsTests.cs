@@ -136,7 +136,33 @@ namespace FieldServiceTool.Tests
                 Assert.Equal("Disabled", shown["CH Enable"][0]);
                 Assert.Equal("Hot Surface", shown["Ignition Source"][0]);
                 Assert.Empty(Ui.Messages);
+
+                // No serial and no model selected (a looked-up model not in the list): nothing to view.
+                Ui.Get<ComboBox>(reader, "ModelBox").SelectedIndex = -1;
+                Ui.Get<TextBox>(reader, "SerialBox").Text = "";
+                Assert.False(Ui.Get<Button>(reader, "viewParametersButton").Enabled);
             });
+        }
+
+        [Fact]
+        public void ADatabaseThatCannotBeOpenedLeavesTheModelBoxItsErrorEntry()
+        {
+            // The database's folder does not exist, so the connection cannot open.
+            string folder = TestDatabase.newDatabase("");
+            Environment.SetEnvironmentVariable("FST_DATABASE_DIR", Path.Combine(folder, "missing"));
+            try
+            {
+                Ui.Run(() =>
+                {
+                    PKParameterReader reader = new PKParameterReader();
+                    Assert.Equal(new object[] { "Boiller Models Error: 1E" }, Ui.Get<ComboBox>(reader, "ModelBox").Items.Cast<object>());
+                    Assert.Equal(new[] { "Boiller Models Error: 1E" }, Ui.Messages);
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("FST_DATABASE_DIR", folder);
+            }
         }
     }
 }

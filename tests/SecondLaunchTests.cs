@@ -29,7 +29,10 @@ namespace FieldServiceTool.Tests
             // Windows of this process may outlive its earlier tests: only the new ones count.
             List<Tuple<IntPtr, string>> before = topLevelWindows(display);
             Func<List<string>> started = () => topLevelWindows(display).Except(before).Select(w => w.Item2).ToList();
-            Process running = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = Path.GetDirectoryName(exe), UseShellExecute = false });
+            // As stubs/start does, stubs/ goes on PATH, so that the error viewer finds unpackTgz.bat.
+            ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"") { WorkingDirectory = Path.GetDirectoryName(exe), UseShellExecute = false };
+            start.EnvironmentVariables["PATH"] = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs")) + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH");
+            Process running = Process.Start(start);
             try
             {
                 Assert.True(waitForWindows(started, t => t.Contains(menuTitle)));

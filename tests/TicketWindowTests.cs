@@ -150,15 +150,17 @@ namespace FieldServiceTool.Tests
         public void SaveFileRoutesEachKindRefusesAnotherBoilersSolaAndTakesADroppedFile()
         {
             string source = Directory.CreateDirectory("source").FullName;
-            foreach (string name in new[] { "pic.jpg", "LOG11111111.errors", "P11111111.pkparams", "P33333333.pkparams", "LOG33333333.errors", "Dropped.txt" })
+            foreach (string name in new[] { "pic.jpg", "LOG11111111.errors", "P11111111.pkparams", "P33333333.pkparams", "LOG33333333.errors", "P.pkparams", "L.errors", "Dropped.txt" })
                 File.WriteAllText(Path.Combine(source, name), name);
             Ui.Run(() =>
             {
                 FieldServiceTrackerTool ticket = openTicket(openList(), 1);
-                foreach (string name in new[] { "pic.jpg", "LOG11111111.errors", "P11111111.pkparams", "P33333333.pkparams", "LOG33333333.errors" })
+                // Names too short to hold a serial are refused like a wrong serial.
+                foreach (string name in new[] { "pic.jpg", "LOG11111111.errors", "P11111111.pkparams", "P33333333.pkparams", "LOG33333333.errors", "P.pkparams", "L.errors" })
                     Ui.Call(ticket, "SaveFile", Path.Combine(source, name), name);
-                Assert.Equal(new[] { "Failed to add parameter file, Sola Serial does not fit boiler for ticket, please check and try again.",
-                    "Failed to add Error file, Sola Serial does not fit boiler for ticket, please check and try again." }, Ui.Messages);
+                string parameterRefused = "Failed to add parameter file, Sola Serial does not fit boiler for ticket, please check and try again.";
+                string errorRefused = "Failed to add Error file, Sola Serial does not fit boiler for ticket, please check and try again.";
+                Assert.Equal(new[] { parameterRefused, errorRefused, parameterRefused, errorRefused }, Ui.Messages);
                 string boilerFolder = @"T:\FieldServiceTicketFiles\SN-100";
                 Assert.Equal(new[] { "P11111111.pkparams" }, Directory.GetFiles(boilerFolder).Select(Path.GetFileName));
                 Assert.Equal(new[] { "LOG11111111.errors", "pic.jpg" }, Directory.GetFiles(Path.Combine(boilerFolder, "1")).Select(Path.GetFileName).OrderBy(s => s));
