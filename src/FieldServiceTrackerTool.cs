@@ -101,8 +101,6 @@ namespace FieldServiceTool
                     using (SqlConnection sqlConnection = new SqlConnection(m_sqlConnectionString))
                     {
 
-                        bool isCaseResolved = false;
-
                         DateTime foundDateTime = DateTime.MinValue;
                         sqlConnection.Open();
 
@@ -576,7 +574,6 @@ namespace FieldServiceTool
                     {
                         using (SqlConnection sqlConnection = new SqlConnection(m_sqlConnectionString))
                         {
-                            DateTime foundDateTime = DateTime.MinValue;
                             sqlConnection.Open();
 
                             SqlCommand newpersonTicketCollab = new SqlCommand("fst_MakePersonActive", sqlConnection);
@@ -620,7 +617,6 @@ namespace FieldServiceTool
                     {
                         using (SqlConnection sqlConnection = new SqlConnection(m_sqlConnectionString))
                         {
-                            DateTime foundDateTime = DateTime.MinValue;
                             sqlConnection.Open();
 
                             SqlCommand newpersonTicketCollab = new SqlCommand("fst_MakePersonInActive", sqlConnection);
@@ -663,7 +659,6 @@ namespace FieldServiceTool
                     {
                         using (SqlConnection sqlConnection = new SqlConnection(m_sqlConnectionString))
                         {
-                            DateTime foundDateTime = DateTime.MinValue;
                             sqlConnection.Open();
 
                             SqlCommand newpersonTicketCollab = new SqlCommand("fst_CreateNewSecondaryIssueFST", sqlConnection);
@@ -960,7 +955,6 @@ namespace FieldServiceTool
                     {
                         using (SqlConnection sqlConnection = new SqlConnection(m_sqlConnectionString))
                         {
-                            DateTime foundDateTime = DateTime.MinValue;
                             sqlConnection.Open();
 
                             SqlCommand newpersonTicketCollab = new SqlCommand("fst_ResolveTicket", sqlConnection);
@@ -1033,7 +1027,6 @@ namespace FieldServiceTool
                                 {
                                     //Add the range
                                     CommonIssuesBox.Items.Add(dr.GetValue(0).ToString());
-                                    string temp = dr.GetValue(0).ToString();
                                 }
                             }
                         }//

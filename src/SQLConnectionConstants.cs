@@ -318,7 +318,7 @@ class SQLConnectionConstants
 				int userTypeVal=0;
 				bool typeIsValid = false;
 				
-				typeIsValid = int.TryParse(((Enum)Enum.Parse(typeof(UserLabel), "UserLabel_"+UserTypeSet)).ToString("D"),out userTypeVal);
+				typeIsValid = int.TryParse(((Enum)Enum.Parse(typeof(UserLabel), ParameterUserType)).ToString("D"),out userTypeVal);
 				//if valid type
 				if(typeIsValid)
 				{
