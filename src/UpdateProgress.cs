@@ -33,9 +33,9 @@ namespace FieldServiceTool {
             // Speed is resampled only after more than a second; calls between reuse the previous
             // average.
             if (timediff.TotalSeconds > 1) {
-                // Bytes since the last sample times 8, over seconds times 1048576, give megabits
+                // Bytes since the last sample times 8, over seconds times bytesPerMB, give megabits
                 // per second: 2 MB in 2 s gives 8 Mb/s.
-                double speed = (doneBytes - this.lastDoneBytes) * 8 / (timediff.TotalSeconds * 1048576);
+                double speed = (doneBytes - this.lastDoneBytes) * 8 / (timediff.TotalSeconds * bytesPerMB);
                 // Each new sample weighs half, so older samples fade by half per update.
                 this.averageDownloadSpeed = (speed + this.averageDownloadSpeed) / 2;
                 this.lastUpdateTime = DateTime.Now;
@@ -58,31 +58,31 @@ namespace FieldServiceTool {
             this.sizeLabel = new Label();
             this.speedLabel = new Label();
             base.SuspendLayout();
-            this.downloadProgressBar.Location = new System.Drawing.Point(12, 0x19);
+            this.downloadProgressBar.Location = new System.Drawing.Point(12, 25);
             this.downloadProgressBar.Name = "downloadProgressBar";
-            this.downloadProgressBar.Size = new System.Drawing.Size(260, 0x17);
+            this.downloadProgressBar.Size = new System.Drawing.Size(260, 23);
             this.downloadProgressBar.TabIndex = 0;
             this.updateStateLabel.AutoSize = true;
             this.updateStateLabel.Location = new System.Drawing.Point(12, 9);
             this.updateStateLabel.Name = "updateStateLabel";
-            this.updateStateLabel.Size = new System.Drawing.Size(0x72, 13);
+            this.updateStateLabel.Size = new System.Drawing.Size(114, 13);
             this.updateStateLabel.TabIndex = 1;
             this.updateStateLabel.Text = "Downloading update...";
             this.sizeLabel.AutoSize = true;
-            this.sizeLabel.Location = new System.Drawing.Point(9, 0x34);
+            this.sizeLabel.Location = new System.Drawing.Point(9, 52);
             this.sizeLabel.Name = "sizeLabel";
-            this.sizeLabel.Size = new System.Drawing.Size(0x56, 13);
+            this.sizeLabel.Size = new System.Drawing.Size(86, 13);
             this.sizeLabel.TabIndex = 2;
             this.sizeLabel.Text = "(0.0 MB/0.0 MB)";
             this.speedLabel.AutoSize = true;
-            this.speedLabel.Location = new System.Drawing.Point(0xd8, 0x34);
+            this.speedLabel.Location = new System.Drawing.Point(216, 52);
             this.speedLabel.Name = "speedLabel";
-            this.speedLabel.Size = new System.Drawing.Size(0x38, 13);
+            this.speedLabel.Size = new System.Drawing.Size(56, 13);
             this.speedLabel.TabIndex = 3;
             this.speedLabel.Text = "(0.0 Mb/s)";
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x11d, 70);
+            base.ClientSize = new System.Drawing.Size(285, 70);
             base.Controls.Add(this.speedLabel);
             base.Controls.Add(this.sizeLabel);
             base.Controls.Add(this.updateStateLabel);
