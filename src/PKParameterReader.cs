@@ -297,16 +297,15 @@ namespace FieldServiceTool
         public void createSubGroupLists()
         {
             // Each line of PKParams.ini needs at least ten ';'-separated fields: name key, display
-            // name, group, subgroup, display order, enum list or NotEnumList, default, mimic
+            // name, group, subgroup, display order, enum list or NotEnumList, multiplier, mimic
             // source name or NA, earliest and latest mimic version. A shorter or blank line throws
             // IndexOutOfRangeException. A non-number in fields 4, 6, 8 or 9 throws
             // FormatException.
             string path = "PKParams.ini";
-            string a, b, c, d;                      //store fields read from .ini file (Group Enum, Group Value, Sub group value)
-            string canName;
+            string paramEnumName, paramName, group, subgroup;     //store fields read from .ini file (Parameter Enum, Parameter Name, Group, Sub group)
             int displayOrder;
             string enumListName;
-            int defaultValue;
+            int multiplier;
             string mimicEnumName;
             decimal mimicRelease;
             decimal mimicRelease2;
@@ -319,27 +318,27 @@ namespace FieldServiceTool
                 {
                     readString = sr.ReadLine();
                     valuesSplit = readString.Split(';');                                              //split the each line of the file at the ;
-                    a = valuesSplit[0];
-                    b = valuesSplit[1];
-                    c = valuesSplit[2];
+                    paramEnumName = valuesSplit[0];
+                    paramName = valuesSplit[1];
+                    group = valuesSplit[2];
                     // Group and subgroup get an upper-case first letter, so burner and Burner land
                     // in the same group. An empty group or subgroup field throws here.
-                    c = c.ToUpper()[0] + c.Substring(1);
-                    d = valuesSplit[3];
-                    d = d.ToUpper()[0] + d.Substring(1);
+                    group = group.ToUpper()[0] + group.Substring(1);
+                    subgroup = valuesSplit[3];
+                    subgroup = subgroup.ToUpper()[0] + subgroup.Substring(1);
                     displayOrder = Convert.ToInt32(valuesSplit[4]);
                     enumListName = valuesSplit[5];
-                    defaultValue = Convert.ToInt32(valuesSplit[6]);
+                    multiplier = Convert.ToInt32(valuesSplit[6]);
                     mimicEnumName = valuesSplit[7];
                     mimicRelease = Convert.ToDecimal(valuesSplit[8]);
                     mimicRelease2 = Convert.ToDecimal(valuesSplit[9]);
 
 
                     //add to dictionary of enums for boiler params, ignore building of extraneous lists for file parsing
-                    if (!boilerParamNameFromBoilerParamEnumName.ContainsKey(a))               //if the dictionary doesnt contain the parameter key
+                    if (!boilerParamNameFromBoilerParamEnumName.ContainsKey(paramEnumName))               //if the dictionary doesnt contain the parameter key
                     {
                         //add the parameter key and parameter value entry to the addBoilerParamNameFromBoilerParamEnum and its corresponding text value
-                        boilerParamNameFromBoilerParamEnumName.Add(a, b);
+                        boilerParamNameFromBoilerParamEnumName.Add(paramEnumName, paramName);
                     }
 
                     //create new Parameter and add to list
@@ -348,11 +347,11 @@ namespace FieldServiceTool
                     // as a list name in EnumStringList.ini.
                     if (enumListName != "NotEnumList")
                     {
-                        myParameter = new ParameterReaderBoilerParameter(b, c, d, displayOrder, true, enumListName, defaultValue);
+                        myParameter = new ParameterReaderBoilerParameter(paramName, group, subgroup, displayOrder, true, enumListName, multiplier);
                     }
                     else
                     {
-                        myParameter = new ParameterReaderBoilerParameter(b, c, d, displayOrder, false, "", defaultValue);
+                        myParameter = new ParameterReaderBoilerParameter(paramName, group, subgroup, displayOrder, false, "", multiplier);
                     }
 
                     //add my parameter to a list that holds all parameters that exist in a monster list
@@ -383,38 +382,38 @@ namespace FieldServiceTool
                     // groupButtons and subGroupButtons grow together in order of first appearance
                     // in the file. groupIndexDictionaryFromExcel gives a group's position in
                     // subGroupButtons.
-                    if (!groupButtons.Contains(c))
+                    if (!groupButtons.Contains(group))
                     {
-                        groupButtons.Add(c);
+                        groupButtons.Add(group);
                         List<string> subGroupButtonsList = new List<string>();
-                        subGroupButtonsList.Add(d);
+                        subGroupButtonsList.Add(subgroup);
                         subGroupButtons.Add(subGroupButtonsList);
-                        groupIndexDictionaryFromExcel.Add(c, subGroupButtons.Count-1);
+                        groupIndexDictionaryFromExcel.Add(group, subGroupButtons.Count-1);
                     }
-                    else if (!subGroupButtons[groupIndexDictionaryFromExcel[c]].Contains(d))
+                    else if (!subGroupButtons[groupIndexDictionaryFromExcel[group]].Contains(subgroup))
                     {
-                        subGroupButtons[groupIndexDictionaryFromExcel[c]].Add(d);
+                        subGroupButtons[groupIndexDictionaryFromExcel[group]].Add(subgroup);
                                 
                     }
 
                     // Each group and subgroup pair owns one list, kept in display order.
-                    if (!subGroupDictionaryFromExcel.ContainsKey(c + d))                //if the group dictionary does not contain the keys
+                    if (!subGroupDictionaryFromExcel.ContainsKey(group + subgroup))                //if the group dictionary does not contain the keys
                     {
                         //add a new list to the list of lists
                         //adding new list to the list of lists
                         List<ParameterReaderBoilerParameter> sublist = new List<ParameterReaderBoilerParameter>();
                         subGroupList.Add(sublist);
-                        subGroupDictionaryFromExcel.Add(c + d, subGroupList.Last());
-                        subGroupDictionaryFromExcel[c + d].Add(myParameter);
+                        subGroupDictionaryFromExcel.Add(group + subgroup, subGroupList.Last());
+                        subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
                         // parameterReferenceFromSubGroupDictionary points at the same object
                         // stored in the subgroup list, so a value set through either one is seen
                         // by both.
-                        parameterReferenceFromSubGroupDictionary.Add(a, subGroupDictionaryFromExcel[c + d].Last());
+                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
                     }
                     else if (displayOrder <= -999)
                     {
-                        subGroupDictionaryFromExcel[c + d].Add(myParameter);
-                        parameterReferenceFromSubGroupDictionary.Add(a, subGroupDictionaryFromExcel[c + d].Last());
+                        subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
+                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
                     }
                     else
                     {
@@ -422,29 +421,29 @@ namespace FieldServiceTool
                         // exactly -999 or larger than the new one, and appended otherwise. Equal
                         // orders keep file order. A list with orders 1, 3, -999 plus a new 2
                         // becomes 1, 2, 3, -999.
-                        for (int i = 0; i < subGroupDictionaryFromExcel[c + d].Count; i++)
+                        for (int i = 0; i < subGroupDictionaryFromExcel[group + subgroup].Count; i++)
                         {
-                            int compareVal = subGroupDictionaryFromExcel[c + d][i].getDisplayOrder();
+                            int compareVal = subGroupDictionaryFromExcel[group + subgroup][i].getDisplayOrder();
                             
                             if (compareVal == -999)
                             {
-                                subGroupDictionaryFromExcel[c + d].Insert(i, myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(a, subGroupDictionaryFromExcel[c + d][i]);
+                                subGroupDictionaryFromExcel[group + subgroup].Insert(i, myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup][i]);
                                 // Adding Count+5 pushes i past the end, so the loop ends after a
                                 // single insert.
-                                i = i + subGroupDictionaryFromExcel[c + d].Count+5;
+                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
                             }
                             else if (compareVal > displayOrder)
                             {
-                                subGroupDictionaryFromExcel[c + d].Insert(i, myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(a, subGroupDictionaryFromExcel[c + d][i]);
-                                i = i + subGroupDictionaryFromExcel[c + d].Count+5;
+                                subGroupDictionaryFromExcel[group + subgroup].Insert(i, myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup][i]);
+                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
                             }
-                            else if (i == (subGroupDictionaryFromExcel[c + d].Count -1))
+                            else if (i == (subGroupDictionaryFromExcel[group + subgroup].Count -1))
                             {
-                                subGroupDictionaryFromExcel[c + d].Add(myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(a, subGroupDictionaryFromExcel[c + d].Last());
-                                i = i + subGroupDictionaryFromExcel[c + d].Count+5;
+                                subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
+                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
                             }
                         }
                     }
@@ -712,7 +711,7 @@ namespace FieldServiceTool
                                 // version the last 9, such as V02.60.05. A shorter line throws.
                                 if (lines[0] == "NUROSerial")
                                 {
-                                    nuroSerialNumberText = line.Substring(line.Length - 17, 17);;
+                                    nuroSerialNumberText = line.Substring(line.Length - 17, 17);
                                 }
                                 else if (lines[0] == "NUROSoftwareVersion")
                                 {
