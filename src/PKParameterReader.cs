@@ -19,13 +19,13 @@ namespace FieldServiceTool
         /// Keys are an EnumStringList.ini list name followed by a number; values are the display
         /// text.
         /// </summary>
-        private Dictionary<string, string> enumValuesDictionaryFromExcel;                                //create dictionary to store values of enum_Number.Value and enum_Number.Name
-        private List<ParameterReaderBoilerParameter> myParamerList;                              //list to store a list of parameters
+        private Dictionary<string, string> enumValuesDictionaryFromIni;                                //create dictionary to store values of enum_Number.Value and enum_Number.Name
+        private List<ParameterReaderBoilerParameter> myParameterList;                              //list to store a list of parameters
         /// <summary>
         /// Maps a group name to its index in subGroupButtons.
         /// </summary>
-        private Dictionary<string, int> groupIndexDictionaryFromExcel;                                   //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
-        private Dictionary<string, List<ParameterReaderBoilerParameter>> subGroupDictionaryFromExcel;            //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+        private Dictionary<string, int> groupIndexDictionaryFromIni;                                   //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+        private Dictionary<string, List<ParameterReaderBoilerParameter>> subGroupDictionaryFromIni;            //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
         /// <summary>
         /// Keyed by field 0 of PKParams.ini, the name used in .param files and as a database column
         /// name. The values are the same objects held in the subgroup lists.
@@ -83,10 +83,10 @@ namespace FieldServiceTool
             
             boilerParamNameFromBoilerParamEnumName = new Dictionary<string, string>();                      //initialize dictionary to store values of boilerParamNames and their associated Enum
             mimicToSetValueDetailed = new Dictionary<string, List<string>>();                               //initialize dictionary to store values of boilerParamNames and their associated Enum
-            myParamerList = new List<ParameterReaderBoilerParameter>();                                             //initialize list to store a list of parameters
-            enumValuesDictionaryFromExcel = new Dictionary<string, string>();                               //initialize dictionary to store values of enum_Number.Value and enum_Number.Name
-            groupIndexDictionaryFromExcel = new Dictionary<string, int>();                                  //initialize dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
-            subGroupDictionaryFromExcel = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+            myParameterList = new List<ParameterReaderBoilerParameter>();                                             //initialize list to store a list of parameters
+            enumValuesDictionaryFromIni = new Dictionary<string, string>();                               //initialize dictionary to store values of enum_Number.Value and enum_Number.Name
+            groupIndexDictionaryFromIni = new Dictionary<string, int>();                                  //initialize dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
+            subGroupDictionaryFromIni = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             mimicToSetValue = new Dictionary<string, List<ParameterReaderBoilerParameter>>();               //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             parameterReferenceFromSubGroupDictionary = new Dictionary<string, ParameterReaderBoilerParameter>();        //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             subGroupList = new List<List<ParameterReaderBoilerParameter>>();                        //initialize lists of subgroup lists that will storing subgroup lists for referencing
@@ -265,7 +265,7 @@ namespace FieldServiceTool
                         // dropped.
                         valuesSplit = readString.Split('=');                                              //split the each line of the file at the =
                         readString = enumNameReadFromFile + valuesSplit[0];                                   //append the enum value int to the end of the enum name to create an access for the dictionary value
-                        enumValuesDictionaryFromExcel.Add(readString, valuesSplit[1]);                                      //add the key and value to the dictionary
+                        enumValuesDictionaryFromIni.Add(readString, valuesSplit[1]);                                      //add the key and value to the dictionary
                     }
                 }
             }   
@@ -277,13 +277,13 @@ namespace FieldServiceTool
         /// </summary>
         public string getValueEnumFromDictionary(string enumNameString)
         {
-            //This function returns a single enum value from the enumValuesDictionaryFromExcel Dicitonary
+            //This function returns a single enum value from the enumValuesDictionaryFromIni Dicitonary
             
             //does the dictionary contain the asked for string
-            if (enumValuesDictionaryFromExcel.ContainsKey(enumNameString))
+            if (enumValuesDictionaryFromIni.ContainsKey(enumNameString))
             {
                 //return the string mapped to the string
-                return enumValuesDictionaryFromExcel[enumNameString];
+                return enumValuesDictionaryFromIni[enumNameString];
             }
 
             //If the dictionary doesnt contain the asked for string, then return an empty string
@@ -355,7 +355,7 @@ namespace FieldServiceTool
                     }
 
                     //add my parameter to a list that holds all parameters that exist in a monster list
-                    myParamerList.Add(myParameter);
+                    myParameterList.Add(myParameter);
                     // mimicToSetValue maps a source parameter name to every parameter that copies
                     // its value. mimicToSetValueDetailed keeps the same grouping as display names.
                     if (mimicEnumName != "NA")
@@ -380,7 +380,7 @@ namespace FieldServiceTool
                     }
 
                     // groupButtons and subGroupButtons grow together in order of first appearance
-                    // in the file. groupIndexDictionaryFromExcel gives a group's position in
+                    // in the file. groupIndexDictionaryFromIni gives a group's position in
                     // subGroupButtons.
                     if (!groupButtons.Contains(group))
                     {
@@ -388,32 +388,32 @@ namespace FieldServiceTool
                         List<string> subGroupButtonsList = new List<string>();
                         subGroupButtonsList.Add(subgroup);
                         subGroupButtons.Add(subGroupButtonsList);
-                        groupIndexDictionaryFromExcel.Add(group, subGroupButtons.Count-1);
+                        groupIndexDictionaryFromIni.Add(group, subGroupButtons.Count-1);
                     }
-                    else if (!subGroupButtons[groupIndexDictionaryFromExcel[group]].Contains(subgroup))
+                    else if (!subGroupButtons[groupIndexDictionaryFromIni[group]].Contains(subgroup))
                     {
-                        subGroupButtons[groupIndexDictionaryFromExcel[group]].Add(subgroup);
+                        subGroupButtons[groupIndexDictionaryFromIni[group]].Add(subgroup);
                                 
                     }
 
                     // Each group and subgroup pair owns one list, kept in display order.
-                    if (!subGroupDictionaryFromExcel.ContainsKey(group + subgroup))                //if the group dictionary does not contain the keys
+                    if (!subGroupDictionaryFromIni.ContainsKey(group + subgroup))                //if the group dictionary does not contain the keys
                     {
                         //add a new list to the list of lists
                         //adding new list to the list of lists
                         List<ParameterReaderBoilerParameter> sublist = new List<ParameterReaderBoilerParameter>();
                         subGroupList.Add(sublist);
-                        subGroupDictionaryFromExcel.Add(group + subgroup, subGroupList.Last());
-                        subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
+                        subGroupDictionaryFromIni.Add(group + subgroup, subGroupList.Last());
+                        subGroupDictionaryFromIni[group + subgroup].Add(myParameter);
                         // parameterReferenceFromSubGroupDictionary points at the same object
                         // stored in the subgroup list, so a value set through either one is seen
                         // by both.
-                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
+                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromIni[group + subgroup].Last());
                     }
                     else if (displayOrder <= -999)
                     {
-                        subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
-                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
+                        subGroupDictionaryFromIni[group + subgroup].Add(myParameter);
+                        parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromIni[group + subgroup].Last());
                     }
                     else
                     {
@@ -421,29 +421,29 @@ namespace FieldServiceTool
                         // exactly -999 or larger than the new one, and appended otherwise. Equal
                         // orders keep file order. A list with orders 1, 3, -999 plus a new 2
                         // becomes 1, 2, 3, -999.
-                        for (int i = 0; i < subGroupDictionaryFromExcel[group + subgroup].Count; i++)
+                        for (int i = 0; i < subGroupDictionaryFromIni[group + subgroup].Count; i++)
                         {
-                            int compareVal = subGroupDictionaryFromExcel[group + subgroup][i].getDisplayOrder();
+                            int compareVal = subGroupDictionaryFromIni[group + subgroup][i].getDisplayOrder();
                             
                             if (compareVal == -999)
                             {
-                                subGroupDictionaryFromExcel[group + subgroup].Insert(i, myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup][i]);
+                                subGroupDictionaryFromIni[group + subgroup].Insert(i, myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromIni[group + subgroup][i]);
                                 // Adding Count+5 pushes i past the end, so the loop ends after a
                                 // single insert.
-                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
+                                i = i + subGroupDictionaryFromIni[group + subgroup].Count+5;
                             }
                             else if (compareVal > displayOrder)
                             {
-                                subGroupDictionaryFromExcel[group + subgroup].Insert(i, myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup][i]);
-                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
+                                subGroupDictionaryFromIni[group + subgroup].Insert(i, myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromIni[group + subgroup][i]);
+                                i = i + subGroupDictionaryFromIni[group + subgroup].Count+5;
                             }
-                            else if (i == (subGroupDictionaryFromExcel[group + subgroup].Count -1))
+                            else if (i == (subGroupDictionaryFromIni[group + subgroup].Count -1))
                             {
-                                subGroupDictionaryFromExcel[group + subgroup].Add(myParameter);
-                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromExcel[group + subgroup].Last());
-                                i = i + subGroupDictionaryFromExcel[group + subgroup].Count+5;
+                                subGroupDictionaryFromIni[group + subgroup].Add(myParameter);
+                                parameterReferenceFromSubGroupDictionary.Add(paramEnumName, subGroupDictionaryFromIni[group + subgroup].Last());
+                                i = i + subGroupDictionaryFromIni[group + subgroup].Count+5;
                             }
                         }
                     }
@@ -1061,9 +1061,9 @@ namespace FieldServiceTool
                 //reset variables
                 boilerParamNameFromBoilerParamEnumName = new Dictionary<string, string>();                      //create dictionary to store values of boilerParamNames and their associated Enum
                 mimicToSetValueDetailed = new Dictionary<string, List<string>>();
-                enumValuesDictionaryFromExcel = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
-                groupIndexDictionaryFromExcel = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
-                subGroupDictionaryFromExcel = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+                enumValuesDictionaryFromIni = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
+                groupIndexDictionaryFromIni = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
+                subGroupDictionaryFromIni = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 mimicToSetValue = new Dictionary<string, List<ParameterReaderBoilerParameter>>();                  //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 parameterReferenceFromSubGroupDictionary = new Dictionary<string, ParameterReaderBoilerParameter>();         //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 subGroupList = new List<List<ParameterReaderBoilerParameter>>();                        //initialize lists of subgroup lists that will storing subgroup lists for referencing
@@ -1117,10 +1117,10 @@ namespace FieldServiceTool
                 foreach (string eg in groupButtons)
                 {
                     incrementGroup = false;
-                    foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromExcel[eg]])
+                    foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromIni[eg]])
                     {
                         incrementSubGroup = false;
-                        foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromExcel[eg + eg2])
+                        foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromIni[eg + eg2])
                         {
                             if (p.getValue() != "")
                             {
@@ -1138,7 +1138,7 @@ namespace FieldServiceTool
                             // holds the group position for discardedSubGroups[aa]. The entries are
                             // walked from the last, so a group list removed below leaves the
                             // positions of the earlier entries as they were.
-                            subGroupIndex.Add(groupIndexDictionaryFromExcel[eg]);
+                            subGroupIndex.Add(groupIndexDictionaryFromIni[eg]);
                         }
                     }
                     if (!incrementGroup)
@@ -1666,9 +1666,9 @@ namespace FieldServiceTool
                 //reset variables
                 boilerParamNameFromBoilerParamEnumName = new Dictionary<string, string>();                      //create dictionary to store values of boilerParamNames and their associated Enum
                 mimicToSetValueDetailed = new Dictionary<string, List<string>>();
-                enumValuesDictionaryFromExcel = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
-                groupIndexDictionaryFromExcel = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
-                subGroupDictionaryFromExcel = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+                enumValuesDictionaryFromIni = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
+                groupIndexDictionaryFromIni = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
+                subGroupDictionaryFromIni = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 mimicToSetValue = new Dictionary<string, List<ParameterReaderBoilerParameter>>();                  //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 parameterReferenceFromSubGroupDictionary = new Dictionary<string, ParameterReaderBoilerParameter>();         //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
                 subGroupList = new List<List<ParameterReaderBoilerParameter>>();                        //initialize lists of subgroup lists that will storing subgroup lists for referencing
@@ -1713,10 +1713,10 @@ namespace FieldServiceTool
                 foreach (string eg in groupButtons)
                 {
                     incrementGroup = false;
-                    foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromExcel[eg]])
+                    foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromIni[eg]])
                     {
                         incrementSubGroup = false;
-                        foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromExcel[eg + eg2])
+                        foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromIni[eg + eg2])
                         {
                             if (p.getValue() != "")
                             {
@@ -1730,7 +1730,7 @@ namespace FieldServiceTool
                         if (!incrementSubGroup)
                         {
                             discardedSubGroups.Add(eg2);
-                            subGroupIndex.Add(groupIndexDictionaryFromExcel[eg]);
+                            subGroupIndex.Add(groupIndexDictionaryFromIni[eg]);
                         }
 
                     }
@@ -2613,9 +2613,9 @@ namespace FieldServiceTool
             //user has selected an option and is ready to try and extract and view the parameters. Reset vairables to ensure it is at correct base before trying again.
             boilerParamNameFromBoilerParamEnumName = new Dictionary<string, string>();                      //create dictionary to store values of boilerParamNames and their associated Enum
             mimicToSetValueDetailed = new Dictionary<string, List<string>>();
-            enumValuesDictionaryFromExcel = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
-            groupIndexDictionaryFromExcel = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
-            subGroupDictionaryFromExcel = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
+            enumValuesDictionaryFromIni = new Dictionary<string, string>();                               //create dictionary to store values of enum_Number.Value and enum_Number.Name
+            groupIndexDictionaryFromIni = new Dictionary<string, int>();                                  //create dictionary to store values of group and subgroup names as key and value as int of the index of parameters (that exist on the file) 
+            subGroupDictionaryFromIni = new Dictionary<string, List<ParameterReaderBoilerParameter>>();           //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             mimicToSetValue = new Dictionary<string, List<ParameterReaderBoilerParameter>>();                  //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             parameterReferenceFromSubGroupDictionary = new Dictionary<string, ParameterReaderBoilerParameter>();         //create dictionary to store group and sub group names as key and value as a list of parameters (that exist on the file)
             subGroupList = new List<List<ParameterReaderBoilerParameter>>();                        //initialize lists of subgroup lists that will storing subgroup lists for referencing
@@ -2669,12 +2669,12 @@ namespace FieldServiceTool
                 incrementGroup = false;
                 
                 //foreach valid subgroup in the specified parent group of parameters
-                foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromExcel[eg]])
+                foreach (string eg2 in subGroupButtons[groupIndexDictionaryFromIni[eg]])
                 {
 
                     incrementSubGroup = false;
                     
-                    foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromExcel[eg + eg2])
+                    foreach (ParameterReaderBoilerParameter p in subGroupDictionaryFromIni[eg + eg2])
                     {
                         if (p.getValue() != "")
                         {
@@ -2687,7 +2687,7 @@ namespace FieldServiceTool
                     if (!incrementSubGroup)
                     {
                         discardedSubGroups.Add(eg2);
-                        subGroupIndex.Add(groupIndexDictionaryFromExcel[eg]);
+                        subGroupIndex.Add(groupIndexDictionaryFromIni[eg]);
                     }
                 }
                 if (!incrementGroup)

@@ -19,7 +19,7 @@ namespace FieldServiceTool.Tests
             {
                 PKParameterReader reader = new PKParameterReader();
                 // PKParams.ini lists this subgroup with orders 2, -999, 1, 3.
-                var setpoints = Ui.Get<Dictionary<string, List<ParameterReaderBoilerParameter>>>(reader, "subGroupDictionaryFromExcel")["Central HeatSetpoints"];
+                var setpoints = Ui.Get<Dictionary<string, List<ParameterReaderBoilerParameter>>>(reader, "subGroupDictionaryFromIni")["Central HeatSetpoints"];
                 Assert.Equal(new[] { "CH Enable", "CH Setpoint", "CH Hysteresis", "CH Sensor Type" }, setpoints.Select(p => p.getName()));
                 Assert.Equal(new[] { "Central Heat", "Burner" }, Ui.Get<List<string>>(reader, "groupButtons"));
             });
